@@ -14,14 +14,14 @@ namespace APMPGUI
 		{
 			m_pLSOwner = pLSOwner;
 			if (m_pLSOwner != null)
-				Module1.sqz(m_pLSOwner);
+				ff.TLSOwner_IncRef(m_pLSOwner);
 			FOwner = aOwner;
 		}
  
 		private unsafe void uew()
 		{
 			if(m_pLSOwner != null)
-				Module1.sra(m_pLSOwner);
+				ff.TLSOwner_DecRef(m_pLSOwner);
 			// Cleared so a second Dispose does not release the owner again.
 			m_pLSOwner = null;
 		}

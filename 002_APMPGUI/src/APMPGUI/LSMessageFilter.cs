@@ -18,7 +18,7 @@ namespace APMPGUI
 			FOwner = aOwner;
 		}
  
-		private unsafe void uew()
+		private unsafe void ReleaseOwner()
 		{
 			if(m_pLSOwner != null)
 				ff.TLSOwner_DecRef(m_pLSOwner);
@@ -46,11 +46,11 @@ namespace APMPGUI
 			GC.SuppressFinalize(this);
 		} 
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
-				uew();
+				ReleaseOwner();
 			}
 		}
 	}

@@ -18,15 +18,15 @@ public class LSMessageFilter : IMessageFilter, IDisposable {
       m_pDropStringList = null;
 
       if ( m_pLSOwner != null ) {
-         Module1.sra( m_pLSOwner );
+         APMPGUI.ff.TLSOwner_DecRef( m_pLSOwner );
       }
       m_pLSOwner = null;
 
   }
-  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
-      // Native pointers are released only when A_0 is true.
-      if ( A_0 ) {
+      // Native pointers are released only when disposing is true.
+      if ( disposing ) {
          ReleaseNativeResources();
       }
   }

@@ -8,19 +8,17 @@ namespace APMPGUI
 	{
 		public unsafe LSMessageFilter(TLSOwner* pLSOwner, GUIDlgSafe aOwner)
 		{
-			TLSOwner* pLSOwner2 = this.m_pLSOwner = pLSOwner;
-			bool flag = pLSOwner2 != null;
-			if (flag)
+			this.m_pLSOwner = pLSOwner;
+			if (pLSOwner != null)
 			{
-				TryRelease.Notification(pLSOwner2);
+				TryRelease.Notification(pLSOwner);
 			}
 			this.FOwner = aOwner;
 		}
 
 		private unsafe void ReleaseOwner()
 		{
-			bool flag = this.m_pLSOwner != null;
-			if (flag)
+			if (this.m_pLSOwner != null)
 			{
 				TryRelease.SilentRelease(this.m_pLSOwner);
 			}
@@ -33,8 +31,7 @@ namespace APMPGUI
 			bool result = false;
 			// Returning true swallows this message so no control receives it; every other message
 			// passes through unchanged.
-			bool flag = m.Msg == 2035;
-			if (flag)
+			if (m.Msg == 2035)
 			{
 				result = true;
 				this.FOwner.DoShowNormal();
@@ -44,8 +41,7 @@ namespace APMPGUI
 
 		protected virtual void Dispose(bool disposing)
 		{
-			bool flag = disposing;
-			if (flag)
+			if (disposing)
 			{
 				this.ReleaseOwner();
 			}
